@@ -27,6 +27,10 @@ namespace WindowsPhoneApplication1
 
         public MainPage()
         {
+            // The quest generator's Random is set up before InitializeComponent, seeded from the
+            // system tick count, so each launch of the page gets a different sequence of hooks.
+            rnd = new Random();
+
             InitializeComponent();
 
             // The timer ticks every 600 ms but is left stopped here; it does nothing until

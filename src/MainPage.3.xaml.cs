@@ -386,6 +386,33 @@ namespace WindowsPhoneApplication1
             ourapp.calcEngine.MathOp(App._calcEngine.Operation.negate);
             UpdateDisplay();
         }
+
+        /// <summary>
+        /// The memory keys show in landscape only.
+        /// </summary>
+        private void btnMR_Click(object sender, RoutedEventArgs e)
+        {
+            ourapp.calcEngine.MathOp(App._calcEngine.Operation.mr);
+            UpdateDisplay();
+        }
+
+        private void btnMC_Click(object sender, RoutedEventArgs e)
+        {
+            ourapp.calcEngine.MathOp(App._calcEngine.Operation.mc);
+            UpdateDisplay();
+        }
+
+        private void btnMP_Click(object sender, RoutedEventArgs e)
+        {
+            ourapp.calcEngine.MathOp(App._calcEngine.Operation.mplus);
+            UpdateDisplay();
+        }
+
+        private void btnMM_Click(object sender, RoutedEventArgs e)
+        {
+            ourapp.calcEngine.MathOp(App._calcEngine.Operation.mminus);
+            UpdateDisplay();
+        }
         private void btndeg_Click(object sender, RoutedEventArgs e)
         {
             // Toggles degrees and radians. This only affects later trig operations; the current
@@ -451,13 +478,152 @@ namespace WindowsPhoneApplication1
 
         }
         /// <summary>
-        /// The roof button and the roof area button both lead to the same roof area pane.
+        /// The roof button leads to the roof area pane, and its area choice opens the roof estimate
+        /// pane.
         /// </summary>
         private void btnRoofArea_Click(object sender, RoutedEventArgs e)
         {
-            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roofarea;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
             ShowMenuPane(true);
 
+        }
+
+        /// <summary>
+        /// Each roof key takes the displayed value the way the total rise key does, then the
+        /// estimate is refilled.
+        /// </summary>
+        private void btnRELength_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetLength(ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            UpdateRoofEstimate();
+        }
+
+        private void btnREWidth_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetWidth(ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            UpdateRoofEstimate();
+        }
+
+        private void btnREPitch_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetPitch(ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            UpdateRoofEstimate();
+        }
+
+        private void btnREHeight_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetHeight(ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            UpdateRoofEstimate();
+        }
+
+        private void btnRECost_Click(object sender, RoutedEventArgs e)
+        {
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roofcost;
+            ShowMenuPane(true);
+            UpdateRoofCostValue();
+        }
+
+        /// <summary>
+        /// A figure not yet known (0, or a pitch of -1) shows blank, as the shape values do.
+        /// </summary>
+        private void UpdateRoofEstimate()
+        {
+            App._calcEngine._RoofArea roof = ourapp.calcEngine.roofarea;
+            valueRELength.Text = roof.length == 0 ? "" : ourapp.DoubleToFract(roof.length);
+            valueREWidth.Text = roof.width == 0 ? "" : ourapp.DoubleToFract(roof.width);
+            // Pitch is shown as inches of rise per 12 of run.
+            valueREPitch.Text = roof.pitch <= 0 ? "" : roof.pitch.ToString("##.##") + "/12";
+            valueREHeight.Text = roof.height == 0 ? "" : ourapp.DoubleToFract(roof.height);
+            valueRESqFeet.Text = roof.area == 0 ? "" : roof.area.ToString("##,###.##");
+            valueRESquares.Text = roof.squares == 0 ? "" : roof.squares.ToString("##,###.##");
+            valueRECost.Text = roof.cost == 0 ? "" : "$" + roof.cost.ToString("##,###.##");
+            valueRE15Felt.Text = roof.felt15 == 0 ? "" : roof.felt15.ToString("##,###.##");
+            valueRE30Felt.Text = roof.felt30 == 0 ? "" : roof.felt30.ToString("##,###.##");
+            valueREDrip.Text = roof.dripedge == 0 ? "" : ourapp.DoubleToFract(roof.dripedge);
+            valueRESquaresWaste.Text = roof.squareswaste == 0 ? "" : roof.squareswaste.ToString("##,###.##");
+            valueRECostWaste.Text = roof.costwaste == 0 ? "" : "$" + roof.costwaste.ToString("##,###.##");
+            valueRE15FeltWaste.Text = roof.felt15waste == 0 ? "" : roof.felt15waste.ToString("##,###.##");
+            valueRE30FeltWaste.Text = roof.felt30waste == 0 ? "" : roof.felt30waste.ToString("##,###.##");
+        }
+
+        private void UpdateRoofCostValue()
+        {
+            labelCostHeader.Text = "Price: $" + ourapp.DoubleToString(ourapp.calcEngine.value);
+        }
+
+        /// <summary>
+        /// The price shown is for a square (100 sq ft) or for a bundle covering 1/3, 1/4, 1/5,
+        /// 1/6, 15 sq ft or 1/7 of a square; the estimate pane then shows the cost.
+        /// </summary>
+        private void btnRECostPerSquare_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetBundleSqFoot(100.0, ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
+            ShowMenuPane(true);
+        }
+
+        private void btnRECostPer33_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetBundleSqFoot(100.0 / 3.0, ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
+            ShowMenuPane(true);
+        }
+
+        private void btnRECostPer25_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetBundleSqFoot(25.0, ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
+            ShowMenuPane(true);
+        }
+
+        private void btnRECostPer20_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetBundleSqFoot(20.0, ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
+            ShowMenuPane(true);
+        }
+
+        private void btnRECostPer16_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetBundleSqFoot(100.0 / 6.0, ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
+            ShowMenuPane(true);
+        }
+
+        private void btnRECostPer15_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetBundleSqFoot(15.0, ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
+            ShowMenuPane(true);
+        }
+
+        private void btnRECostPer14_Click(object sender, RoutedEventArgs e)
+        {
+            UpdateDisplay();
+            ourapp.calcEngine.roofarea.SetBundleSqFoot(100.0 / 7.0, ourapp.calcEngine.value);
+            ourapp.calcEngine.bClearOnNextNumber = true;
+            ourapp.calcEngine.eMenuState = App._calcEngine.MenuState.roof;
+            ShowMenuPane(true);
         }
         private void btnRoofFraming_Click(object sender, RoutedEventArgs e)
         {

@@ -111,7 +111,7 @@ namespace WindowsPhoneApplication1
         /// </summary>
         private void ShowTrigState()
         {
-            if (ourapp.calcEngine.eTrigState == CalcEngine.TrigState.Normal)
+            if (ourapp.calcEngine.eTrigState == App._calcEngine.TrigState.normal)
             {
                 btnsin.Content = "sin";
                 btncos.Content = "cos";
@@ -123,7 +123,7 @@ namespace WindowsPhoneApplication1
                 btncos.Content = "acos";
                 btntan.Content = "atan";
             }
-            if (ourapp.calcEngine.eAngularMeasure == CalcEngine.AngularMeasure.deg)
+            if (ourapp.calcEngine.eAngularMeasure == App._calcEngine.AngularMeasure.degree)
             {
                 btndeg.Content = "deg";
             }

@@ -465,7 +465,7 @@ namespace WindowsPhoneApplication1
             svShapes.HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled;
             svShapes.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
 
-            stackPanelShapes.Orientation = Orientation.Vertical;
+            stackPanelShapes.Orientation = System.Windows.Controls.Orientation.Vertical;
             stackPanelShapes.Height = Double.NaN;
             stackPanelShapes.Width = 147;
 

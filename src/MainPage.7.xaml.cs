@@ -19,22 +19,6 @@ namespace WindowsPhoneApplication1
         private Random rnd;
 
         /// <summary>
-        /// The generator is set up before InitializeComponent, but the order is not critical here.
-        /// Button_Click can only run after the constructor has returned, so rnd is always assigned
-        /// before the first draw.
-        /// </summary>
-        public MainPage()
-        {
-                        
-            // The parameterless constructor seeds from the system tick count, so each launch of
-            // the page gets a different sequence of hooks. No seed is stored, so a run cannot be
-            // replayed.
-            rnd = new Random();
-
-            InitializeComponent();
-        }
-
-        /// <summary>
         /// Returns an integer from 1 to 265 inclusive, one for each case label in Button_Click.
         /// Each hook has an equal chance of about 1 in 265, and the same hook can come up on two
         /// taps in a row because nothing remembers earlier picks.

@@ -86,7 +86,7 @@ namespace PhoneHost
                     if (brush != null) line += " {" + brush.Color + "}";
                 }
                 else if (button != null)
-                    line = button.Content as string;
+                    line = (button.Content ?? "").ToString();
                 if (line == null) continue;
                 string name = ((FrameworkElement)element).Name;
                 screen.AppendLine((string.IsNullOrEmpty(name) ? "-" : name) + ": " + line.Replace(Environment.NewLine, " ").Replace("\n", " "));

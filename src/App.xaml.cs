@@ -342,7 +342,7 @@ namespace WindowsPhoneApplication1
                 new ConvEntry("Area", "Sq Miles", 27878400.0),
                 new ConvEntry("Area", "Acres", 43560.0),
                 new ConvEntry("Volume", "Cu Ft", 1.0),
-                new ConvEntry("Volume", "Cu Inch", 0.000578701445),
+                new ConvEntry("Volume", "Cu Inch", 0.0005787037037037037),
                 new ConvEntry("Volume", "Cu m", 35.314666721),
                 new ConvEntry("Volume", "Cu cm", 3.5314666721e-05),
                 new ConvEntry("Volume", "Cu Yards", 27.0),
@@ -849,8 +849,9 @@ namespace WindowsPhoneApplication1
 
                 // While bClearOnNextNumber is still set, no second operand has been typed yet, so
                 // a second operator replaces the pending one instead of computing. Chained entry
-                // like 2 + 3 + computes 5 here, and the new plus then becomes pending.
-                if ((ePending != Operation.none) && (op != Operation.negate)&&!bClearOnNextNumber) CompleteOperation();
+                // like 2 + 3 + computes 5 here, and the new plus then becomes pending. Unary keys
+                // act on the typed operand and leave the pending operation to equals.
+                if ((ePending != Operation.none) && (op == Operation.mult || op == Operation.div || op == Operation.plus || op == Operation.minus || op == Operation.pow)&&!bClearOnNextNumber) CompleteOperation();
                 if (op == Operation.mult ||
                     op == Operation.div ||
                     op == Operation.plus ||
@@ -1151,6 +1152,7 @@ namespace WindowsPhoneApplication1
                     eNumMode = NumericMode.fraction;
 
                     UpdateDisplayString();
+                    UpdateValue();
                     return;
                 }
                 if (key == 'f') //feetinch

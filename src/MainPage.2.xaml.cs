@@ -59,8 +59,8 @@ namespace WindowsPhoneApplication1
 
         private void btnFract_Click(object sender, RoutedEventArgs e)
         {
-            // The fraction key updates no display here, unlike the digit keys.
             ourapp.calcEngine.ProcessKey('F');
+            UpdateDisplay();
         }
 
 

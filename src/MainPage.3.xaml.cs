@@ -774,12 +774,10 @@ namespace WindowsPhoneApplication1
                 btnTriangle.Visibility = System.Windows.Visibility.Collapsed;
                 btnRectangle.Visibility = System.Windows.Visibility.Collapsed;
 
-                // Unlike area, the volume pane resets the shape images every time it is shown,
-                // whether or not the user asked for it. The label and button reset below still
-                // happens only for a user request.
-                ClearCurrentSelectedShape();
+                // As on area, only a user request resets the shape images, labels and buttons.
                 if (bInitiatedByUser == true)
                 {
+                    ClearCurrentSelectedShape();
 
                     if (Orientation == PageOrientation.Landscape || Orientation == PageOrientation.LandscapeLeft ||
                         Orientation == PageOrientation.LandscapeRight)

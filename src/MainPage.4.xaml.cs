@@ -445,7 +445,7 @@ namespace WindowsPhoneApplication1
                         //=(VALUE*9/5)+32
                         result = (ourapp.calcEngine.value) * 9.0 / 5.0 + 32;
                     }
-                    ((TextBlock)stackPanelResults.Children[i]).Text = result.ToString("#,###,###,###.###") + Environment.NewLine + c.Unit;
+                    ((TextBlock)stackPanelResults.Children[i]).Text = (result == 0 ? "0" : result.ToString("#,###,###,###.###")) + Environment.NewLine + c.Unit;
                     ((TextBlock)stackPanelResults.Children[i++]).Visibility = System.Windows.Visibility.Visible;
                 }
             }

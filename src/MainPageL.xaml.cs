@@ -629,6 +629,7 @@ using System.Windows.Media.Imaging;
         private void btnFract_Click(object sender, RoutedEventArgs e)
         {
             ourapp.calcEngine.ProcessKey('F');
+            UpdateDisplay();
         }
 
         private void btnFeet_Click(object sender, RoutedEventArgs e)

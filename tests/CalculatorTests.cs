@@ -101,6 +101,8 @@ namespace WindowsPhoneApplication1.Tests
                 Assert.Equal("1'", s.Text("lblNum1"));
                 s.Taps("±");
                 Assert.Equal("-1'", s.Text("lblNum1"));
+                s.Taps("C 6 F =");
+                Assert.Equal("6\"", s.Text("lblNum1"));
             }
         }
 
@@ -129,6 +131,9 @@ namespace WindowsPhoneApplication1.Tests
                 s.Taps("deg inv C π btncos");
                 Assert.Equal("rad", s.Text("btndeg"));
                 Assert.Equal("-1", s.Text("lblNum1"));
+                // A function acts on the second operand; equals then adds it.
+                s.Taps("C 4 + 9 √ =");
+                Assert.Equal("7", s.Text("lblNum1"));
             }
         }
 

@@ -53,10 +53,9 @@ namespace WindowsPhoneApplication1
         }
 
         /// <summary>
-        /// The value is in feet. The variable named inches holds the whole feet, and the one named
-        /// feet holds the whole inches. The remainder is rounded to the nearest
-        /// 1/DefaultDenominatorResolution of an inch. Example with 8: 0.1 ft is 1.2 in, and .2/.125
-        /// = 1.6 rounds to 2/8, which reduces to 1/4 and shows as 1¼".
+        /// The value is in feet. What is left after the whole feet and inches is rounded to the
+        /// nearest 1/DefaultDenominatorResolution of an inch. Example with 8: 0.1 ft is 1.2 in, and
+        /// .2/.125 = 1.6 rounds to 2/8, which reduces to 1/4 and shows as 1¼".
         /// </summary>
         public string DoubleToFract(Double val)
         {
@@ -70,15 +69,15 @@ namespace WindowsPhoneApplication1
                 bNeg = true;
             }
 
-            double inches = Math.Floor(val);
-            val -= inches;
+            double feet = Math.Floor(val);
+            val -= feet;
 
             // The fraction of a foot becomes inches. Example: 2.5 ft leaves 0.5, which becomes 6
             // inches.
             val *= 12;
 
-            double feet = Math.Floor(val);
-            double decimals = val - feet;
+            double inches = Math.Floor(val);
+            double decimals = val - inches;
 
             double smallstep = 1.0 / (double)deno;
             double target = Math.Round(decimals / smallstep);
@@ -87,14 +86,14 @@ namespace WindowsPhoneApplication1
             // That carries into the inch count, and the next check carries 12 inches into a foot.
             if (target == deno)
             {
-                feet++;
+                inches++;
                 target = 0;
             }
 
-            if (feet == 12)
+            if (inches == 12)
             {
-                inches++;
-                feet = 0;
+                feet++;
+                inches = 0;
             }
 
             double num = target;
@@ -111,20 +110,20 @@ namespace WindowsPhoneApplication1
             string dispValue = "";
             // Feet get a ' mark and inches get a " mark. A zero part is left out entirely, and an
             // empty result falls back to "0".
-            if (inches > 0) dispValue = inches.ToString() + "'";
-            if (inches > 0)
-                if (feet > 0 || target > 0) dispValue += (" ");
+            if (feet > 0) dispValue = feet.ToString() + "'";
+            if (feet > 0)
+                if (inches > 0 || target > 0) dispValue += (" ");
 
-            if (feet > 0) dispValue += feet.ToString();
+            if (inches > 0) dispValue += inches.ToString();
 
             if (num > 0)
             {
-                if (feet > 0)
+                if (inches > 0)
                     dispValue += (" ");
                 dispValue = dispValue + num.ToString() + "/" + denom.ToString();
             }
 
-            if (feet > 0 || num > 0)
+            if (inches > 0 || num > 0)
                 dispValue += ("\"");
 
             if (bNeg) dispValue=("-") + dispValue;

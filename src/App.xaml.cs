@@ -59,7 +59,7 @@ namespace WindowsPhoneApplication1
         /// </summary>
         public string DoubleToFract(Double val)
         {
-            double deno = (double)coptions.DefaultDenominatorResolution;
+            double deno = coptions.DefaultDenominatorResolution;
             Boolean bNeg = false;
             // The sign is removed first so the floors below work on a positive number. It is put
             // back as a leading "-" at the end.
@@ -79,7 +79,7 @@ namespace WindowsPhoneApplication1
             double inches = Math.Floor(val);
             double decimals = val - inches;
 
-            double smallstep = 1.0 / (double)deno;
+            double smallstep = 1.0 / deno;
             double target = Math.Round(decimals / smallstep);
 
             // Rounding can reach a whole inch, for example .97 in * 8 = 7.76, which rounds to 8.
@@ -673,7 +673,7 @@ namespace WindowsPhoneApplication1
 
                     // The waste percentage becomes a multiplier. Example: 8 becomes 1.08, so 10.73
                     // squares become 11.59.
-                    double x = 1+(double)(((App)Application.Current).coptions.RoofWaste) / 100.0;
+                    double x = 1+((App)Application.Current).coptions.RoofWaste / 100.0;
                     squareswaste = squares * x;
                     costwaste = cost * x;
                     felt15waste = felt15 * x;

@@ -25,7 +25,7 @@ namespace WindowsPhoneApplication1
             txtShape.Text = ourapp.status.shape.currentShape;
             //case ourapp.status.shape.btn3
 
-            if (((App)(App.Current)).status.shape.btn3 != "")
+            if (ourapp.status.shape.btn3 != "")
             {
                 btnArea1.Visibility = System.Windows.Visibility.Visible;
                 btnArea2.Visibility = System.Windows.Visibility.Visible;
@@ -54,7 +54,7 @@ namespace WindowsPhoneApplication1
                 btnArea1.Width = btnArea2.Width = btnArea3.Width = 151.0d;
                 btnArea2.Margin = new Thickness(0, 0, 0, 0);
                 btnArea3.Margin = new Thickness(0, 0, 0, 0);
-                if (((App)(App.Current)).status.shape.btn2 != "")
+                if (ourapp.status.shape.btn2 != "")
                 {
                     btnArea1.Visibility = System.Windows.Visibility.Visible;
                     btnArea2.Visibility = System.Windows.Visibility.Visible;
@@ -75,12 +75,12 @@ namespace WindowsPhoneApplication1
 
 
             // A colon is appended only to non-empty labels, so unused rows stay blank.
-            lblMeasurement1.Text = ((App)(App.Current)).status.shape.mp[0].ml + ((((App)(App.Current)).status.shape.mp[0].ml) == "" ? "" : ":");
-            lblMeasurement2.Text = ((App)(App.Current)).status.shape.mp[1].ml + ((((App)(App.Current)).status.shape.mp[1].ml) == "" ? "" : ":");
-            lblMeasurement3.Text = ((App)(App.Current)).status.shape.mp[2].ml + ((((App)(App.Current)).status.shape.mp[2].ml) == "" ? "" : ":");
-            lblMeasurement4.Text = ((App)(App.Current)).status.shape.mp[3].ml + ((((App)(App.Current)).status.shape.mp[3].ml) == "" ? "" : ":");
-            lblMeasurement5.Text = ((App)(App.Current)).status.shape.mp[4].ml + ((((App)(App.Current)).status.shape.mp[4].ml) == "" ? "" : ":");
-            lblMeasurement6.Text = ((App)(App.Current)).status.shape.mp[5].ml + ((((App)(App.Current)).status.shape.mp[5].ml) == "" ? "" : ":");
+            lblMeasurement1.Text = ourapp.status.shape.mp[0].ml + ((ourapp.status.shape.mp[0].ml) == "" ? "" : ":");
+            lblMeasurement2.Text = ourapp.status.shape.mp[1].ml + ((ourapp.status.shape.mp[1].ml) == "" ? "" : ":");
+            lblMeasurement3.Text = ourapp.status.shape.mp[2].ml + ((ourapp.status.shape.mp[2].ml) == "" ? "" : ":");
+            lblMeasurement4.Text = ourapp.status.shape.mp[3].ml + ((ourapp.status.shape.mp[3].ml) == "" ? "" : ":");
+            lblMeasurement5.Text = ourapp.status.shape.mp[4].ml + ((ourapp.status.shape.mp[4].ml) == "" ? "" : ":");
+            lblMeasurement6.Text = ourapp.status.shape.mp[5].ml + ((ourapp.status.shape.mp[5].ml) == "" ? "" : ":");
             ShowShapeValues();
 
             // This runs after the labels are filled because it overwrites the first two with
@@ -264,7 +264,7 @@ namespace WindowsPhoneApplication1
                 // Rows sit 48 apart after a first-row offset f (26 portrait, 38 landscape). The
                 // index is the nearest row, e.g. portrait offset 170 gives (170-26)/48 = 3.
                 // Convert.ToInt32 rounds a .5 to even.
-                j = Convert.ToInt32((double)(i - f) / 48.0d);
+                j = Convert.ToInt32((i - f) / 48.0d);
                 if (j < 0)
                 {
                     j = 0;
@@ -302,7 +302,7 @@ namespace WindowsPhoneApplication1
                 {
                     f = 38.0d;
                 }
-                k = Convert.ToInt32((double)(i - f) / 48.0d);
+                k = Convert.ToInt32((i - f) / 48.0d);
                 if (k < 0)
                 {
                     k = 0;
@@ -331,7 +331,7 @@ namespace WindowsPhoneApplication1
                 {
                     f = 32.0d;
                 }
-                j = Convert.ToInt32((double)(i - f) / 48.0d);
+                j = Convert.ToInt32((i - f) / 48.0d);
                 if (j < 0)
                 {
                     j = 0;

@@ -124,7 +124,7 @@ namespace WindowsPhoneApplication1
             ShowMenuPane(false);
             // The waste percentage comes from the saved options, so it is rebuilt here as well as
             // whenever the roof pane is shown.
-            labelRETenPerct.Text = ((App)Application.Current).coptions.RoofWaste.ToString() + "% waste";
+            labelRETenPerct.Text = ourapp.coptions.RoofWaste.ToString() + "% waste";
             ourapp.calcEngine.roofarea.calcRoof();
             UpdateRoofEstimate();
             UpdateStairs();
@@ -144,31 +144,31 @@ namespace WindowsPhoneApplication1
         {
             ImageBrush circlebrush = new ImageBrush();
             circlebrush.ImageSource = new BitmapImage(new Uri("Images/circle3.png", UriKind.Relative));
-            btnCircle.Background = circlebrush as Brush;
+            btnCircle.Background = circlebrush;
 
             ImageBrush trianglebrush = new ImageBrush();
             trianglebrush.ImageSource = new BitmapImage(new Uri("Images/triangle3.png", UriKind.Relative));
-            btnTriangle.Background = trianglebrush as Brush;
+            btnTriangle.Background = trianglebrush;
 
             ImageBrush squarebrush = new ImageBrush();
             squarebrush.ImageSource = new BitmapImage(new Uri("Images/square3.png", UriKind.Relative));
-            btnSquare.Background = squarebrush as Brush;
+            btnSquare.Background = squarebrush;
 
             ImageBrush ovalbrush = new ImageBrush();
             ovalbrush.ImageSource = new BitmapImage(new Uri("Images/oval3.png", UriKind.Relative));
-            btnOval.Background = ovalbrush as Brush;
+            btnOval.Background = ovalbrush;
 
             ImageBrush rectanglebrush = new ImageBrush();
             rectanglebrush.ImageSource = new BitmapImage(new Uri("Images/rectangle3.png", UriKind.Relative));
-            btnRectangle.Background = rectanglebrush as Brush;
+            btnRectangle.Background = rectanglebrush;
 
             ImageBrush cylinderbrush = new ImageBrush();
             cylinderbrush.ImageSource = new BitmapImage(new Uri("Images/cylinder3.png", UriKind.Relative));
-            btnCylinder.Background = cylinderbrush as Brush;
+            btnCylinder.Background = cylinderbrush;
 
             ImageBrush cubebrush = new ImageBrush();
             cubebrush.ImageSource = new BitmapImage(new Uri("Images/cube3.png", UriKind.Relative));
-            btnCube.Background = cubebrush as Brush;
+            btnCube.Background = cubebrush;
         }
 
         /// <summary>
@@ -740,7 +740,7 @@ namespace WindowsPhoneApplication1
             // options each time it is shown, so changes made in settings are picked up.
             if (ourapp.calcEngine.eMenuState == App._calcEngine.MenuState.roof)
             {
-                            labelRETenPerct.Text = ((App)Application.Current).coptions.RoofWaste.ToString() + "% waste";
+                            labelRETenPerct.Text = ourapp.coptions.RoofWaste.ToString() + "% waste";
                             ourapp.calcEngine.roofarea.calcRoof();
                 UpdateRoofEstimate();
                 canvasRoof.Margin = menuMargin;
@@ -863,7 +863,7 @@ namespace WindowsPhoneApplication1
         /// </summary>
         private void ShowCircle()
         {
-            ((App)Application.Current).status.shape.setShapeStat("Circle", "Diameter", "", "", "Diameter", "Radius", "Square Inches", "Square Feet", "Circumferance", "",true, true, false, false, true, false);
+            ourapp.status.shape.setShapeStat("Circle", "Diameter", "", "", "Diameter", "Radius", "Square Inches", "Square Feet", "Circumferance", "",true, true, false, false, true, false);
 
             // Labels and buttons are refreshed from the new shape status before the selected image
             // is applied.
@@ -871,55 +871,55 @@ namespace WindowsPhoneApplication1
 
             ImageBrush circlebrush = new ImageBrush();
             circlebrush.ImageSource = new BitmapImage(new Uri("Images/circle4.png", UriKind.Relative));
-            btnCircle.Background = circlebrush as Brush;
+            btnCircle.Background = circlebrush;
         }
 
         private void ShowTriangle()
         {
-            ((App)Application.Current).status.shape.setShapeStat("Triangle", "Base", "Height", "", "Base", "Height", "Square Inches", "Square Feet", "Square Yards", "", true, true, false, false, false, false);
+            ourapp.status.shape.setShapeStat("Triangle", "Base", "Height", "", "Base", "Height", "Square Inches", "Square Feet", "Square Yards", "", true, true, false, false, false, false);
  
             SetShapeTextAndButtons();
             
             ImageBrush trianglebrush = new ImageBrush();
             trianglebrush.ImageSource = new BitmapImage(new Uri("Images/triangle4.png", UriKind.Relative));
-            btnTriangle.Background = trianglebrush as Brush;
+            btnTriangle.Background = trianglebrush;
         }
 
         private void ShowSquare()
         {
-            ((App)Application.Current).status.shape.setShapeStat("Square", "Side", "", "", "Side", "Square Inches", "Square Feet", 
+            ourapp.status.shape.setShapeStat("Square", "Side", "", "", "Side", "Square Inches", "Square Feet", 
                 "Square Yards", "Perimeter", "", true, false, false, false, true, false);
 
             SetShapeTextAndButtons();
             
             ImageBrush squarebrush = new ImageBrush();
             squarebrush.ImageSource = new BitmapImage(new Uri("Images/square4.png", UriKind.Relative));
-            btnSquare.Background = squarebrush as Brush;
+            btnSquare.Background = squarebrush;
 
         }
 
         private void ShowOval()
         {
-             ((App)Application.Current).status.shape.setShapeStat("Oval", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet", 
+             ourapp.status.shape.setShapeStat("Oval", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet", 
                  "Square Yards", "Perimeter", true, true, false, false, false, true);
 
              SetShapeTextAndButtons();
              
                 ImageBrush ovalbrush = new ImageBrush();
                 ovalbrush.ImageSource = new BitmapImage(new Uri("Images/oval4.png", UriKind.Relative));
-                btnOval.Background = ovalbrush as Brush;
+                btnOval.Background = ovalbrush;
         }
 
         private void ShowRectangle()
         {
-            ((App)Application.Current).status.shape.setShapeStat("Rectangle", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet",
+            ourapp.status.shape.setShapeStat("Rectangle", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet",
                  "Square Yards", "Perimeter", true, true, false, false, false, true);
 
             SetShapeTextAndButtons();
             
                 ImageBrush rectanglebrush = new ImageBrush();
                 rectanglebrush.ImageSource = new BitmapImage(new Uri("Images/rectangle4.png", UriKind.Relative));
-                btnRectangle.Background = rectanglebrush as Brush;
+                btnRectangle.Background = rectanglebrush;
         }
 
 
@@ -933,7 +933,7 @@ namespace WindowsPhoneApplication1
          /// </summary>
          private void ShowCylinder()
          {
-                         ((App)Application.Current).status.shape.setShapeStat("Cylinder", "Diameter", "Height", "", "Diameter", "Height", "Cubic Feet", "Cubic Yards", 
+                         ourapp.status.shape.setShapeStat("Cylinder", "Diameter", "Height", "", "Diameter", "Height", "Cubic Feet", "Cubic Yards", 
                              "50 Lb. bags", "80 Lb. bags", true, true, false, false, false, false);
 
                          SetShapeTextAndButtons();
@@ -941,19 +941,19 @@ namespace WindowsPhoneApplication1
              
                 ImageBrush cylinderbrush = new ImageBrush();
                 cylinderbrush.ImageSource = new BitmapImage(new Uri("Images/cylinder4.png", UriKind.Relative));
-                btnCylinder.Background = cylinderbrush as Brush;
+                btnCylinder.Background = cylinderbrush;
         }
 
         private void ShowCube()
         {
-            ((App)Application.Current).status.shape.setShapeStat("Cube", "Length", "Height", "Width", "Length", "Width", "Height", "Cubic Feet", "Cubic Yards",
+            ourapp.status.shape.setShapeStat("Cube", "Length", "Height", "Width", "Length", "Width", "Height", "Cubic Feet", "Cubic Yards",
                 "80 Lb. bags", true, true, true, false, false, false);
 
             SetShapeTextAndButtons();
 
                 ImageBrush cubebrush = new ImageBrush();
                 cubebrush.ImageSource = new BitmapImage(new Uri("Images/cube4.png", UriKind.Relative));
-                btnCube.Background = cubebrush as Brush;
+                btnCube.Background = cubebrush;
         }
         #endregion
 

@@ -151,7 +151,7 @@ using System.Windows.Media.Imaging;
 
         private void ShowCircle()
         {
-            ((App)App.Current).status.shape.setShapeStat("Circle", "Diameter", "", "", "Diameter", "Radius", "Square Inches", "Square Feet", "Circumferance", "",true,true,false,false,true,false);
+            ourapp.status.shape.setShapeStat("Circle", "Diameter", "", "", "Diameter", "Radius", "Square Inches", "Square Feet", "Circumferance", "",true,true,false,false,true,false);
             SetShapeTextAndButtons();
             ImageBrush ib = new ImageBrush();
             ib.ImageSource = new BitmapImage(new Uri(@"Images/circle4.png", UriKind.Relative));
@@ -161,7 +161,7 @@ using System.Windows.Media.Imaging;
         private void ShowTriangle()
         {
         
-            ((App)App.Current).status.shape.setShapeStat("Triangle", "Base", "Height", "", "Base", "Height", "Square Inches", "Square Feet", "Square Yards", "", true, true, false,false, false, false );
+            ourapp.status.shape.setShapeStat("Triangle", "Base", "Height", "", "Base", "Height", "Square Inches", "Square Feet", "Square Yards", "", true, true, false,false, false, false );
             SetShapeTextAndButtons();
             ImageBrush ib = new ImageBrush();
             ib.ImageSource = new BitmapImage(new Uri(@"Images/triangle4.png", UriKind.Relative));
@@ -170,7 +170,7 @@ using System.Windows.Media.Imaging;
 
         private void ShowSquare()
         {
-            ((App)App.Current).status.shape.setShapeStat("Square", "Side", "", "", "Side", "Square Inches", "Square Feet", "Square Yards", "Perimeter", "",true, false, false, false, true, false );
+            ourapp.status.shape.setShapeStat("Square", "Side", "", "", "Side", "Square Inches", "Square Feet", "Square Yards", "Perimeter", "",true, false, false, false, true, false );
             SetShapeTextAndButtons();
             ImageBrush ib = new ImageBrush();
             ib.ImageSource = new BitmapImage(new Uri(@"Images/square4.png", UriKind.Relative));
@@ -179,7 +179,7 @@ using System.Windows.Media.Imaging;
 
         private void ShowOval()
         {
-            ((App)App.Current).status.shape.setShapeStat("Oval", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet", "Square Yards", "Perimeter", true,true, false, false, false, true );
+            ourapp.status.shape.setShapeStat("Oval", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet", "Square Yards", "Perimeter", true,true, false, false, false, true );
             SetShapeTextAndButtons();
             ImageBrush ib = new ImageBrush();
             ib.ImageSource = new BitmapImage(new Uri(@"Images/oval4.png", UriKind.Relative));
@@ -188,7 +188,7 @@ using System.Windows.Media.Imaging;
 
         private void ShowRectangle()
         {
-            ((App)App.Current).status.shape.setShapeStat("Rectangle", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet", "Square Yards", "Perimeter", true, true, false,false, false, true);
+            ourapp.status.shape.setShapeStat("Rectangle", "Width", "Height", "", "Width", "Height", "Square Inches", "Square Feet", "Square Yards", "Perimeter", true, true, false,false, false, true);
             SetShapeTextAndButtons();
             ImageBrush ib = new ImageBrush();
             ib.ImageSource = new BitmapImage(new Uri(@"Images/rectangle4.png", UriKind.Relative));
@@ -197,7 +197,7 @@ using System.Windows.Media.Imaging;
 
         private void ShowCylinder()
         {
-            ((App)App.Current).status.shape.setShapeStat("Cylinder", "Diameter", "Height", "", "Diameter", "Height", "Cubic Feet", "Cubic Yards", "50 Lb. bags", "80 Lb. bags", true, true,false, false, false, false);
+            ourapp.status.shape.setShapeStat("Cylinder", "Diameter", "Height", "", "Diameter", "Height", "Cubic Feet", "Cubic Yards", "50 Lb. bags", "80 Lb. bags", true, true,false, false, false, false);
             SetShapeTextAndButtons();
             ImageBrush ib = new ImageBrush();
             ib.ImageSource = new BitmapImage(new Uri(@"Images/cylinder4.png", UriKind.Relative));
@@ -207,7 +207,7 @@ using System.Windows.Media.Imaging;
 
         private void ShowCube()
         {
-            ((App)App.Current).status.shape.setShapeStat("Cube", "Length", "Height", "Width", "Length", "Width", "Height", "Cubic Feet", "Cubic Yards", "80 Lb. bags",true, true, true, false, false, false);
+            ourapp.status.shape.setShapeStat("Cube", "Length", "Height", "Width", "Length", "Width", "Height", "Cubic Feet", "Cubic Yards", "80 Lb. bags",true, true, true, false, false, false);
             SetShapeTextAndButtons();
             ImageBrush ib = new ImageBrush();
             ib.ImageSource = new BitmapImage(new Uri(@"Images/cube4.png", UriKind.Relative));
@@ -218,11 +218,11 @@ using System.Windows.Media.Imaging;
         private void SetShapeTextAndButtons()
         {
             
-            txtShape.Text = ((App)App.Current).status.shape.currentShape;
+            txtShape.Text = ourapp.status.shape.currentShape;
             // A non-empty third caption means the shape takes three measurements, so all three
             // entry buttons are shown at the narrower width of 110. Otherwise two or one buttons
             // are shown at 151.
-            if (((App)App.Current).status.shape.btn3 != "")
+            if (ourapp.status.shape.btn3 != "")
             {
                 btnArea1.Visibility=Visibility.Visible;
                 btnArea2.Visibility = Visibility.Visible;
@@ -232,9 +232,9 @@ using System.Windows.Media.Imaging;
                 // that two wide buttons would fill.
                 btnArea2.Margin = new Thickness(40, 0, 0, 0);
                 btnArea3.Margin = new Thickness(22, 0, 0, 0);
-                btnArea1.Content = ((App)App.Current).status.shape.btn1;
-                btnArea2.Content = ((App)App.Current).status.shape.btn2;
-                btnArea3.Content = ((App)App.Current).status.shape.btn3;
+                btnArea1.Content = ourapp.status.shape.btn1;
+                btnArea2.Content = ourapp.status.shape.btn2;
+                btnArea3.Content = ourapp.status.shape.btn3;
  
 
             }else{
@@ -243,13 +243,13 @@ using System.Windows.Media.Imaging;
                 // have left them set.
                 btnArea2.Margin = new Thickness(0, 0, 0, 0);
                 btnArea3.Margin = new Thickness(0, 0, 0, 0);
-                if (((App)App.Current).status.shape.btn2 != "")
+                if (ourapp.status.shape.btn2 != "")
                 {
                     btnArea1.Visibility = Visibility.Visible;
                     btnArea2.Visibility = Visibility.Visible;
                     btnArea3.Visibility = Visibility.Collapsed;
-                    btnArea1.Content = ((App)App.Current).status.shape.btn1;
-                    btnArea2.Content = ((App)App.Current).status.shape.btn2;
+                    btnArea1.Content = ourapp.status.shape.btn1;
+                    btnArea2.Content = ourapp.status.shape.btn2;
                 
                 
                 }else{
@@ -258,7 +258,7 @@ using System.Windows.Media.Imaging;
                     // A shape with a single measurement puts its caption on btnArea3, not
                     // btnArea1, so the lone button sits in the third slot.
                     btnArea3.Visibility = Visibility.Visible;
-                    btnArea3.Content = ((App)App.Current).status.shape.btn1;
+                    btnArea3.Content = ourapp.status.shape.btn1;
                 }
             
             
@@ -266,12 +266,12 @@ using System.Windows.Media.Imaging;
 
             // A colon is added only to non-empty labels, so unused rows stay blank, e.g. "Radius"
             // becomes "Radius:" but "" stays "".
-            lblMeasurement1.Text = ((App)App.Current).status.shape.mp[0].ml + (((App)App.Current).status.shape.mp[0].ml == "" ? "" : ":");
-            lblMeasurement2.Text = ((App)App.Current).status.shape.mp[1].ml + (((App)App.Current).status.shape.mp[1].ml == "" ? "" : ":");
-            lblMeasurement3.Text = ((App)App.Current).status.shape.mp[2].ml + (((App)App.Current).status.shape.mp[2].ml == "" ? "" : ":");
-           lblMeasurement4.Text = ((App)App.Current).status.shape.mp[3].ml + (((App)App.Current).status.shape.mp[3].ml == "" ? "" : ":");
-            lblMeasurement5.Text = ((App)App.Current).status.shape.mp[4].ml + (((App)App.Current).status.shape.mp[4].ml == "" ? "" : ":");
-           lblMeasurement6.Text = ((App)App.Current).status.shape.mp[5].ml + (((App)App.Current).status.shape.mp[5].ml == "" ? "" : ":");
+            lblMeasurement1.Text = ourapp.status.shape.mp[0].ml + (ourapp.status.shape.mp[0].ml == "" ? "" : ":");
+            lblMeasurement2.Text = ourapp.status.shape.mp[1].ml + (ourapp.status.shape.mp[1].ml == "" ? "" : ":");
+            lblMeasurement3.Text = ourapp.status.shape.mp[2].ml + (ourapp.status.shape.mp[2].ml == "" ? "" : ":");
+           lblMeasurement4.Text = ourapp.status.shape.mp[3].ml + (ourapp.status.shape.mp[3].ml == "" ? "" : ":");
+            lblMeasurement5.Text = ourapp.status.shape.mp[4].ml + (ourapp.status.shape.mp[4].ml == "" ? "" : ":");
+           lblMeasurement6.Text = ourapp.status.shape.mp[5].ml + (ourapp.status.shape.mp[5].ml == "" ? "" : ":");
             
             
             // Refreshes the value column so it lines up with the label column that was just
@@ -709,7 +709,7 @@ using System.Windows.Media.Imaging;
         /// </summary>
         private void PhoneApplicationPage_Loaded_1(object sender, RoutedEventArgs e)
         {
-            if (((App)App.Current).coptions.BlueFuzzy)
+            if (ourapp.coptions.BlueFuzzy)
             {
                 SwitchToBlueFuzzy();
             }

@@ -159,7 +159,7 @@ namespace WindowsPhoneApplication1
         {
             // Convert.ToInt32 rounds rather than truncates. The callers only pass whole numbers
             // here.
-            return (((Convert.ToInt32(number) % 2) == 0) ? true : false);
+            return ((Convert.ToInt32(number) % 2) == 0);
         }
 
         /// <summary>
@@ -1082,8 +1082,6 @@ namespace WindowsPhoneApplication1
                 //eDisplayMode == DisplayMode.floating
                 if (partFeet == "") { display = "0"; return; }
 
-                double tt = NonBreakingConvertToDouble(partFeet);
-                
                 display = ourapp.DoubleToString(NonBreakingConvertToDouble(partFeet));
 
                 // The grouped format drops trailing zeros and a bare dot, so the typed decimal

@@ -29,9 +29,7 @@ namespace WindowsPhoneApplication1
             // 265 and never 266. If a hook is added as case 266, this bound must become 267 or the
             // new case will never be chosen. If a hook is removed, the bound must shrink to match
             // or some draws will fall through to the default text.
-            int randInt = rnd.Next(1,266);
-
-            return randInt;
+            return rnd.Next(1,266);
         }
 
         /// <summary>

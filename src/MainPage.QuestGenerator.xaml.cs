@@ -44,9 +44,7 @@ namespace WindowsPhoneApplication1
             {
                 // The case labels run from 1 to 265 with no gaps or duplicates, matching the range
                 // GetRandomInt returns. A duplicate label would stop the switch from compiling,
-                // and a gap would show the default text for that draw. Earlier cases write through
-                // this.QBox and later ones through QBox, but both reach the same named TextBlock
-                // from the XAML.
+                // and a gap would show the default text for that draw.
                 case 1 : 
                     this.QBox.Text = "Your party is sent to kill the corrupt duke, Lord Ironbeard. Lord Ironbeard is suspected of arranging the kidnapping and sale of young women from the city under his influence and having them sold to barbarians and wandering slave traders";
                     break;
@@ -86,9 +84,6 @@ namespace WindowsPhoneApplication1
                 case 10 : 
                     this.QBox.Text = "the group must act as spys for an army, gathering important details on enemy troop numbers and battle strategies";
                     break;
-                // From here on, the break sits directly under the assignment with no blank line
-                // between cases. Every case still ends in break because C# forbids falling through
-                // from one non-empty case into the next.
                 case 11:
                     QBox.Text = "the group are offered to be part of an exploration team exploring ancient Profectus ruins";
                     break;
@@ -830,8 +825,6 @@ namespace WindowsPhoneApplication1
                 case 257:
                     QBox.Text = "A group of people are trapped in a city because they have somehow managed to offend the entire city. You are asked to rescue them.";
                     break;
-				// The labels from 258 to 265 are indented with tabs instead of spaces. This has no
-				// effect on how the switch runs.
 				case 258:
                     QBox.Text = "Dragon-like creatures are killing farmer's herds.";
                     break;

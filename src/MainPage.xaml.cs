@@ -12,7 +12,7 @@ namespace WindowsPhoneApplication1 {
   public partial class MainPage : PhoneApplicationPage {
     bool plusOutline = false;
     /// <summary>
-    /// Public and never set here, so it stays null until assigned; check before use.
+    /// Set by each wheel's ManipulationCompleted handler before dpt starts.
     /// </summary>
     public Spinning eSpinning;
     /// <summary>

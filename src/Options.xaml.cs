@@ -64,9 +64,8 @@ namespace WindowsPhoneApplication1
             // MaxRise is held in feet and shown in inches; a MaxRise of 0.65625 gives "7.875\"",
             // and 0.625 gives "7.5\"" which becomes "7½\"".
             string riseistr = (((App)Application.Current).coptions.MaxRise * 12).ToString() + "\"";
-            // The ".25" and ".75" replacements run before ".5" is unaffected by order, but ".75"
-            // must not be matched by ".5" first; ".25" is replaced first, then ".5", then ".75",
-            // and ".5" never occurs inside ".75".
+            // None of ".25", ".5" and ".75" occurs inside another, so the order of the
+            // replacements does not matter.
             riseistr = riseistr.Replace(".25", "¼");
             riseistr = riseistr.Replace(".5", "½");
             riseistr = riseistr.Replace(".75", "¾");

@@ -417,14 +417,14 @@ namespace WindowsPhoneApplication1
             // both orientations, plus the two-child shift.
             string category = ((Button)stackPanel2.Children[Convert.ToInt32((scrollViewType.VerticalOffset - 26) / 48.0) + 2]).Content.ToString();
             string fromunit = ((Button)stackPanelFrom.Children[Convert.ToInt32((scrollViewFrom.VerticalOffset - 26) / 48.0) + 2]).Content.ToString();
-            double metricresult = 0;
+            double baseresult = 0;
             foreach (App.ConvEntry c in App.ConvArray)
             {
                 if (c.Category == category && c.Unit == fromunit)
                 {
                     // Converts the entered value into the category's base measure. Example: value
                     // 2 with factor 0.5 gives 1, and a target with factor 0.25 then shows 4.
-                    metricresult = (ourapp.calcEngine.value) * c.Factor;
+                    baseresult = (ourapp.calcEngine.value) * c.Factor;
                 }
             }
             int i = 2;
@@ -432,7 +432,7 @@ namespace WindowsPhoneApplication1
             {
                 if (c.Category == category && c.Unit != fromunit)
                 {
-                    double result = metricresult / c.Factor;
+                    double result = baseresult / c.Factor;
                     // Celsius and Fahrenheit are not proportional, so the factor result is
                     // replaced by the offset formula applied to the raw entered value.
                     if (c.Unit == "C")
